@@ -1,0 +1,140 @@
+namespace PTO_Servicetool
+{
+    using System;
+    using System.Windows.Forms;
+
+    public partial class frmVoltageToPressure : Form
+    {
+        private frmAdvance myAdvanceRef;
+
+        /// <summary>
+        /// f is used when the form closes, so it must not be null.
+        /// </summary>
+        public frmVoltageToPressure(frmAdvance f)
+        {
+            this.InitializeComponent();
+            this.myAdvanceRef = f;
+        }
+
+        private void cmdDefaults_Click(object sender, EventArgs e)
+        {
+            // Only fills the boxes; nothing is stored until Set succeeds. Voltages are in 10 mV
+            // steps, so 40 is 0.40 V and 465 is 4.65 V.
+            this.txtFrstVoltCoordinate.Text = "40";
+            this.txtSecondVoltCoordinate.Text = "465";
+            this.txtFrstPressCoordinate.Text = "20";
+            this.txtSecondPressCoordinate.Text = "250";
+        }
+
+        private void cmdSet_Click(object sender, EventArgs e)
+        {
+            uint num = 0;
+            // Tracks the field being checked so the catch can focus it: 1 first voltage, 2 second
+            // voltage, 3 first pressure, 4 second pressure. Fields are read in the order 1, 3, 2,
+            // 4.
+            byte num3 = 1;
+            try
+            {
+                try
+                {
+                    num3 = 1;
+                    num = uint.Parse(this.txtFrstVoltCoordinate.Text);
+                    // 500 is 5.00 V in 10 mV steps. uint.Parse already throws on empty, negative
+                    // or oversized text.
+                    if (num > 500)
+                    {
+                        throw new ArgumentException();
+                    }
+                    // Each value is stored as soon as it passes, so a later failure leaves earlier
+                    // ones in place.
+                    General.VoltToPress.frstVoltCoord = num;
+                    num3 = 3;
+                    num = uint.Parse(this.txtFrstPressCoordinate.Text);
+                    if (num > 300)
+                    {
+                        throw new ArgumentException();
+                    }
+                    General.VoltToPress.frstPressCoord = num;
+                    num3 = 2;
+                    num = uint.Parse(this.txtSecondVoltCoordinate.Text);
+                    if (num > 500)
+                    {
+                        throw new ArgumentException();
+                    }
+                    General.VoltToPress.secondVoltCoord = num;
+                    num3 = 4;
+                    num = uint.Parse(this.txtSecondPressCoordinate.Text);
+                    if (num > 300)
+                    {
+                        throw new ArgumentException();
+                    }
+                    General.VoltToPress.secondPressCoord = num;
+                }
+                catch
+                {
+                    // Every parse or range failure gets this one message.
+                    throw new ArgumentException("Invalid value for this field");
+                }
+                num3 = 1;
+                // Equal values pass; only a reversed pair is rejected.
+                if (General.VoltToPress.frstVoltCoord > General.VoltToPress.secondVoltCoord)
+                {
+                    throw new ArgumentException("First voltage coordinate value must smaller than second");
+                }
+                num3 = 3;
+                if (General.VoltToPress.frstPressCoord > General.VoltToPress.secondPressCoord)
+                {
+                    throw new ArgumentException("First pressure coordinate value must smaller than second");
+                }
+                this.Close();
+            }
+            catch (Exception exception)
+            {
+                switch (num3)
+                {
+                    case 1:
+                        this.txtFrstVoltCoordinate.Focus();
+                        break;
+
+                    case 2:
+                        this.txtSecondVoltCoordinate.Focus();
+                        break;
+
+                    case 3:
+                        this.txtFrstPressCoordinate.Focus();
+                        break;
+
+                    case 4:
+                        this.txtSecondPressCoordinate.Focus();
+                        break;
+                }
+                MessageBox.Show(exception.Message);
+            }
+        }
+
+        /// <summary>
+        /// Runs on every close, not only after Set.
+        /// </summary>
+        private void frmVoltageToPressure_FormClosed(object sender, FormClosedEventArgs e)
+        {
+            this.myAdvanceRef.RefreshMap();
+        }
+
+        private void frmVoltageToPressure_Load(object sender, EventArgs e)
+        {
+            this.txtFrstVoltCoordinate.Text = General.VoltToPress.frstVoltCoord.ToString();
+            this.txtSecondVoltCoordinate.Text = General.VoltToPress.secondVoltCoord.ToString();
+            this.txtFrstPressCoordinate.Text = General.VoltToPress.frstPressCoord.ToString();
+            this.txtSecondPressCoordinate.Text = General.VoltToPress.secondPressCoord.ToString();
+        }
+
+        /// <summary>
+        /// Shared by all four boxes; selecting all the text lets typing replace it.
+        /// </summary>
+        private void txtFrstVoltCoordinate_Enter(object sender, EventArgs e)
+        {
+            ((TextBox) sender).SelectionStart = 0;
+            ((TextBox) sender).SelectionLength = ((TextBox) sender).Text.Length;
+        }
+    }
+}
