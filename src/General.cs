@@ -10,10 +10,8 @@ namespace PTO_Servicetool
        
         public static string ApplicationStartUpPath()
         {
-            string path = Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetName().CodeBase);
-            // CodeBase is a URI; dropping the first six characters removes the "file:/" prefix
-            // left after GetDirectoryName.
-            return path.Substring(6);
+            // CodeBase is a URI; its local path gives the exe's folder under Windows and Mono alike.
+            return Path.GetDirectoryName(new Uri(Assembly.GetExecutingAssembly().GetName().CodeBase).LocalPath);
         }
 
         /// <summary>

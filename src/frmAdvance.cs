@@ -113,6 +113,9 @@ namespace PTO_Servicetool
 
             myFrmMainRef = frmMainRef;
 			myFrmDtcRef = frmDtcRef;
+			// The grid is built here, not on first show, so a program update can fill and write it
+			// at every access level, also when the window was never opened.
+			frmAdvance_Load(this, EventArgs.Empty);
 
 		}
 		#endregion
@@ -381,7 +384,7 @@ namespace PTO_Servicetool
 				}
 				if(e.Cancel == false)
 				{
-					dgrAdvance.Rows[e.RowIndex].Cells[e.ColumnIndex].ToolTipText = (General.ConvertPressureToVoltage(uint.Parse(e.FormattedValue.ToString()))).ToString() + "mV";
+					dgrAdvance.Rows[e.RowIndex].Cells[e.ColumnIndex].ToolTipText = (General.ConvertPressureToVoltage(uint.Parse(e.FormattedValue.ToString())) * 10).ToString() + "mV";
 				}
 			}
 			else if((e.ColumnIndex == 0) && (e.RowIndex > 0))
@@ -1444,7 +1447,6 @@ namespace PTO_Servicetool
 			this.MinimizeBox = false;
 			this.Name = "frmAdvance";
 			this.Text = "Advance";
-			this.Load += new System.EventHandler(this.frmAdvance_Load);
 			this.Activated += new System.EventHandler(this.frmAdvance_Activated);
 			this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.frmAdvance_FormClosed);
 			this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.frmAdvance_FormClosing);

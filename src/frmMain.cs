@@ -26,7 +26,7 @@ namespace PTO_Servicetool
         /// </summary>
         const byte MASK_BAD_TOOTH               = 1;
         const byte MASK_TEMP_HIGH               = 2;
-        const byte MASK_MAM_MIN_LIM             = 3;
+        const byte MASK_MAM_MIN_LIM             = 8;
         const byte MASK_MAM_MAX_LIM             = 4;
         const byte MASK_BAD_MULT_TOOTH          = 64;
         const byte MASK_TEMP_TOO_HIGH           = 32;
