@@ -85,6 +85,18 @@ namespace CALSAFEN2XX_NET
             }
         }
 
+        // The module file named by PTO_MODULE; null when the module is detached.
+        static Dictionary<string, string> AttachedModule()
+        {
+            string path = ModulePath();
+            return (path != null) ? ReadModule(path) : null;
+        }
+
+        FT_STATUS OpenStatus
+        {
+            get { return isOpen ? FT_STATUS.FT_OK : FT_STATUS.FT_DEVICE_NOT_FOUND; }
+        }
+
         public bool IsOpen
         {
             get { return isOpen; }
@@ -98,8 +110,7 @@ namespace CALSAFEN2XX_NET
 
         public FT_STATUS GetDeviceList(FT_DEVICE_INFO_NODE[] devicelist)
         {
-            string path = ModulePath();
-            Dictionary<string, string> values = (path != null) ? ReadModule(path) : null;
+            Dictionary<string, string> values = AttachedModule();
             if (values == null || devicelist.Length < 1)
                 return FT_STATUS.FT_DEVICE_NOT_FOUND;
             string serial;
@@ -130,45 +141,45 @@ namespace CALSAFEN2XX_NET
 
         public FT_STATUS SetBaudRate(uint baudRate)
         {
-            return isOpen ? FT_STATUS.FT_OK : FT_STATUS.FT_DEVICE_NOT_FOUND;
+            return OpenStatus;
         }
 
         public FT_STATUS SetDataCharacteristics(byte dataBits, byte stopBits, byte parity)
         {
-            return isOpen ? FT_STATUS.FT_OK : FT_STATUS.FT_DEVICE_NOT_FOUND;
+            return OpenStatus;
         }
 
         public FT_STATUS SetFlowControl(ushort flowControl, byte xon, byte xoff)
         {
-            return isOpen ? FT_STATUS.FT_OK : FT_STATUS.FT_DEVICE_NOT_FOUND;
+            return OpenStatus;
         }
 
         public FT_STATUS SetDTR(bool enable)
         {
-            return isOpen ? FT_STATUS.FT_OK : FT_STATUS.FT_DEVICE_NOT_FOUND;
+            return OpenStatus;
         }
 
         public FT_STATUS SetRTS(bool enable)
         {
-            return isOpen ? FT_STATUS.FT_OK : FT_STATUS.FT_DEVICE_NOT_FOUND;
+            return OpenStatus;
         }
 
         public FT_STATUS SetTimeouts(uint readTimeout, uint writeTimeout)
         {
-            return isOpen ? FT_STATUS.FT_OK : FT_STATUS.FT_DEVICE_NOT_FOUND;
+            return OpenStatus;
         }
 
         public FT_STATUS SetEventNotification(uint eventMask, EventWaitHandle eventHandle)
         {
             rxEvent = eventHandle;
-            return isOpen ? FT_STATUS.FT_OK : FT_STATUS.FT_DEVICE_NOT_FOUND;
+            return OpenStatus;
         }
 
         public FT_STATUS GetRxBytesAvailable(ref uint rxQueueBytes)
         {
             lock (queueLock)
                 rxQueueBytes = (uint)rxQueue.Length;
-            return isOpen ? FT_STATUS.FT_OK : FT_STATUS.FT_DEVICE_NOT_FOUND;
+            return OpenStatus;
         }
 
         public FT_STATUS Read(out string dataBuffer, uint numBytesToRead, ref uint numBytesRead)
@@ -180,7 +191,7 @@ namespace CALSAFEN2XX_NET
                 rxQueue.Remove(0, n);
                 numBytesRead = (uint)n;
             }
-            return isOpen ? FT_STATUS.FT_OK : FT_STATUS.FT_DEVICE_NOT_FOUND;
+            return OpenStatus;
         }
 
         public FT_STATUS Write(string dataBuffer, int numBytesToWrite, ref uint numBytesWritten)
@@ -207,8 +218,7 @@ namespace CALSAFEN2XX_NET
             if (frame.Length != 9 || !frame.StartsWith("*<") || frame[8] != '#'
                 || !int.TryParse(frame.Substring(3, 2), out address) || !int.TryParse(frame.Substring(5, 3), out value))
                 return null;
-            string path = ModulePath();
-            Dictionary<string, string> values = (path != null) ? ReadModule(path) : null;
+            Dictionary<string, string> values = AttachedModule();
             if (values == null)
                 return null;
             char type = frame[2];
