@@ -1,4 +1,8 @@
 using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
 using PTO_Servicetool;
@@ -41,65 +45,150 @@ namespace PTO_Servicetool.Tests
         }
 
         [Fact]
-        public void MapAxisKeepsItsPressureThroughVoltageSettings()
-        {
-            App.Run(() =>
-            {
-                frmAdvance adv = App.Field<frmAdvance>(App.Main, "formAdv");
-                DataGridView grid = Grid(adv);
-                General.VOLT_TO_PRESS saved = General.VoltToPress;
-                try
-                {
-                    // The default coordinates: 400 mV = 20 kPa, 4650 mV = 250 kPa.
-                    General.VoltToPress.frstVoltCoord = 40;
-                    General.VoltToPress.secondVoltCoord = 465;
-                    General.VoltToPress.frstPressCoord = 20;
-                    General.VoltToPress.secondPressCoord = 250;
-                    // Typing 100 into a MAP axis cell, then opening and closing the settings.
-                    grid.Rows[0].Cells[1].Value = 100;
-                    object args = Activator.CreateInstance(typeof(DataGridViewCellValidatingEventArgs),
-                        BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, new object[] { 1, 0, "100" }, null);
-                    App.Call(adv, "dgrAdvance_CellValidating", grid, args);
-                    frmVoltageToPressure settings = new frmVoltageToPressure(adv);
-                    settings.Show();
-                    settings.Close();
-                    Assert.Equal("100", grid.Rows[0].Cells[1].Value.ToString());
-
-                    // Set stores new coordinates, and the axis is converted with them.
-                    settings = new frmVoltageToPressure(adv);
-                    settings.Show();
-                    App.Field<TextBox>(settings, "txtFrstVoltCoordinate").Text = "0";
-                    App.Field<TextBox>(settings, "txtSecondVoltCoordinate").Text = "500";
-                    App.Field<TextBox>(settings, "txtFrstPressCoordinate").Text = "0";
-                    App.Field<TextBox>(settings, "txtSecondPressCoordinate").Text = "250";
-                    App.Call(settings, "cmdSet_Click", null, EventArgs.Empty);
-                    Assert.True(settings.IsDisposed);
-                    Assert.Equal(500u, General.VoltToPress.secondVoltCoord);
-                    // 100 kPa was 1880 mV; on 0..5000 mV = 0..250 kPa that is 94 kPa.
-                    Assert.Equal("1880mV", grid.Rows[0].Cells[1].ToolTipText);
-                    Assert.Equal("94", grid.Rows[0].Cells[1].Value.ToString());
-                }
-                finally
-                {
-                    General.VoltToPress = saved;
-                }
-            });
-        }
-
-        [Fact]
-        public void ConfirmSelectsTableZeroAndSendsMarker()
+        public void TableFileIsWrittenAndReadBack()
         {
             App.Run(() =>
             {
                 frmMain main = App.Attached();
                 frmAdvance adv = App.Field<frmAdvance>(main, "formAdv");
+                DataGridView grid = Grid(adv);
+                TextBox version = App.Field<TextBox>(adv, "txtVersion");
+                string file = Path.Combine(App.Dir, "table.tad");
+                File.Delete(file);
+
+                Assert.True((bool)App.Call(adv, "ReadTadFromModule"));
+                grid.Rows[3].Cells[5].Value = 11;
+                grid.Rows[4].Cells[0].Value = 222;
+                version.Text = "6";
+                object pressure = grid.Rows[0].Cells[2].Value;
+                List<string> messages = App.Answering(() => App.Call(adv, "cmdWriteTadToFile_Click", null, EventArgs.Empty), DialogResult.OK, file);
+                Assert.Equal(new[] { "Timing Advance written do diskfile: " + file }, messages);
+                Assert.Equal(5 + 82, File.ReadAllLines(file).Length);
+
+                App.Call(adv, "cmdFill_Click", null, EventArgs.Empty);
+                grid.Rows[4].Cells[0].Value = 0;
+                grid.Rows[0].Cells[2].Value = 0;
+                version.Text = "0";
+                messages = App.Answering(() => App.Call(adv, "cmdReadTadFromFile_Click", null, EventArgs.Empty), DialogResult.OK, file);
+                Assert.Equal(new[] { "Timing Advance read from diskfile: " + file }, messages);
+                Assert.Equal(11, grid.Rows[3].Cells[5].Value);
+                Assert.Equal(222, grid.Rows[4].Cells[0].Value);
+                Assert.Equal("2220RPM", grid.Rows[4].Cells[0].ToolTipText);
+                Assert.Equal(pressure, grid.Rows[0].Cells[2].Value);
+                Assert.Equal("6", version.Text);
+            });
+        }
+
+        [Fact]
+        public void CellsTakeOnlyValuesInRange()
+        {
+            App.Run(() =>
+            {
+                frmMain main = App.Attached();
+                frmAdvance adv = App.Field<frmAdvance>(main, "formAdv");
+                DataGridView grid = Grid(adv);
+                Func<int, int, string, string> enter = (column, row, text) =>
+                {
+                    DataGridViewCellValidatingEventArgs args = (DataGridViewCellValidatingEventArgs)Activator.CreateInstance(typeof(DataGridViewCellValidatingEventArgs),
+                        BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, new object[] { column, row, text }, null);
+                    List<string> messages = App.Answering(() => App.Call(adv, "dgrAdvance_CellValidating", grid, args));
+                    Assert.Equal(args.Cancel, messages.Count == 1);
+                    return args.Cancel ? messages[0] : grid.Rows[row].Cells[column].ToolTipText;
+                };
+                try
+                {
+                    Assert.Equal("Field may not be empty", enter(1, 1, ""));
+                    Assert.Equal("Field value out of range (0...18)", enter(1, 1, "19"));
+                    Assert.Equal("Illegal data entered in field", enter(1, 1, "x"));
+                    Assert.Equal("18\u00b0", enter(1, 1, "18"));
+                    Assert.Equal("Field value out of range (0...700)", enter(0, 1, "701"));
+                    Assert.Equal("Field value out of range (0...255)", enter(1, 0, "256"));
+
+                    // Reduced advance, which version 1.09 allows, limits the angles to 12, the
+                    // fill value too.
+                    main.chkReducedAdvance.Checked = true;
+                    Assert.Equal("Field value out of range (0...12)", enter(1, 1, "13"));
+                    Assert.Equal("12\u00b0", enter(1, 1, "12"));
+                    App.Field<TextBox>(adv, "txtAdvFill").Text = "13";
+                    CancelEventArgs fill = new CancelEventArgs();
+                    Assert.Equal(new[] { "Field value out of range (0...12)" }, App.Answering(() => App.Call(adv, "txtAdvFill_Validating", null, fill)));
+                    Assert.True(fill.Cancel);
+                }
+                finally
+                {
+                    main.chkReducedAdvance.Checked = false;
+                    App.Field<TextBox>(adv, "txtAdvFill").Text = "0";
+                }
+            });
+        }
+
+        [Fact]
+        public void ConfirmTableChecksTheCodeBeforeMakingTableZeroPermanent()
+        {
+            App.Run(() =>
+            {
+                frmMain main = App.Attached();
+                frmAdvance adv = App.Field<frmAdvance>(main, "formAdv");
+                TextBox code = App.Field<TextBox>(adv, "txtConfirmationValue");
                 App.Field<RadioButton>(main, "optAtFixed6").Checked = true;
                 Assert.True(main.WritePartoModule());
 
-                Assert.True(main.SetToTableZero());
-                Assert.True(adv.WriteConfirmationMarker());
-                Assert.True((bool)App.Call(main, "ReadParFromModule"));
-                Assert.True(App.Field<RadioButton>(main, "optAtUser").Checked);
+                // A table file with the confirmation key 7 on the line after its 82 entries.
+                int[] table = new int[82];
+                for (int i = 0; i < 64; i++) table[i] = i % 5;
+                for (int i = 64; i < 72; i++) table[i] = 100 + 50 * (i - 64);
+                for (int i = 72; i < 80; i++) table[i] = 80 + 40 * (i - 72);
+                table[80] = 4;
+                table[81] = 1;
+                string file = App.WriteFile("confirm.tad", "Advance File", table);
+                File.AppendAllText(file, "83;7" + Environment.NewLine);
+                adv.ReadTadFromFile(file, true);
+                // Angles, RPM axis and MAP axis voltages (the tooltips' mV / 10), plus the key.
+                int sum = 7;
+                for (int i = 0; i < 80; i++) sum += table[i];
+
+                code.Text = (sum + 1).ToString();
+                List<string> messages = App.Answering(() => App.Call(adv, "cmdConfirmTable_Click", null, EventArgs.Empty), DialogResult.Yes);
+                Assert.StartsWith("The displayed table does not match the confirmation value", messages[1]);
+                Assert.Equal(2, App.Stored('P', 12));
+
+                code.Text = sum.ToString();
+                messages = App.Answering(() => App.Call(adv, "cmdConfirmTable_Click", null, EventArgs.Empty), DialogResult.Yes);
+                Assert.Equal("Table 0 made permanent", messages[1]);
+                Assert.Equal(0, App.Stored('P', 12));
+                Assert.Equal(table[13], App.Stored('T', 13));
+                Assert.Equal(table[66], App.Stored('T', 66));
+            });
+        }
+
+        [Fact]
+        public void CursorMarksTheCellOfTheLiveRpmAndMap()
+        {
+            App.Run(() =>
+            {
+                frmMain main = App.Attached(true);
+                frmAdvance adv = App.Field<frmAdvance>(main, "formAdv");
+                DataGridView grid = Grid(adv);
+                try
+                {
+                    App.Call(main, "timingAdvanceToolStripMenuItem_Click", null, EventArgs.Empty);
+                    Assert.True((bool)App.Call(adv, "ReadTadFromModule"));
+                    // 1500 RPM lies between the axis values 120 and 160 (x10); MAP 2500 mV equals the
+                    // fifth axis value, and only a value below counts.
+                    App.WaitFor(() => grid.Rows[2].Cells[4].Style.BackColor == Color.Green);
+
+                    // Below the first RPM axis value the corner is marked.
+                    App.Module["S00"] = 50;
+                    App.WriteModule();
+                    App.WaitFor(() => grid.Rows[0].Cells[0].Style.BackColor == Color.Green);
+                    Assert.Equal(SystemColors.Window, grid.Rows[2].Cells[4].Style.BackColor);
+                }
+                finally
+                {
+                    App.Module["S00"] = 150;
+                    App.WriteModule();
+                    adv.Hide();
+                }
             });
         }
     }

@@ -1,4 +1,3 @@
-using System.IO;
 using System.Windows.Forms;
 using PTO_Servicetool;
 using Xunit;
@@ -7,17 +6,6 @@ namespace PTO_Servicetool.Tests
 {
     public class ProgramUpdateTests
     {
-        static string WriteFile(string name, string kind, int[] values)
-        {
-            string path = Path.Combine(App.Dir, name);
-            StreamWriter file = File.CreateText(path);
-            General.WriteParameterFileHeader(ref file, kind, (uint)values.Length);
-            for (int i = 0; i < values.Length; i++)
-                file.WriteLine((i + 1) + ";" + values[i]);
-            file.Close();
-            return path;
-        }
-
         [Fact]
         public void FilesAreProgrammedIntoTheModule()
         {
@@ -32,8 +20,8 @@ namespace PTO_Servicetool.Tests
                 for (int i = 72; i < 80; i++) table[i] = 80 + 40 * (i - 72);
                 table[80] = 5;
                 table[81] = 3;
-                string par = WriteFile("update.par", "Parameter File", pars);
-                string tad = WriteFile("update.tad", "Advance File", table);
+                string par = App.WriteFile("update.par", "Parameter File", pars);
+                string tad = App.WriteFile("update.tad", "Advance File", table);
 
                 frmProgram program = new frmProgram(main, adv);
                 Assert.Equal("No parameter file (*.par) selected", program.ProgramModule("", tad));

@@ -3,6 +3,7 @@ using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Runtime.ExceptionServices;
 using System.Threading;
@@ -106,9 +107,9 @@ namespace PTO_Servicetool.Tests
 
         /// <summary>
         /// Attaches the module and waits until the automatic parameter read is done. Fresh plugs in
-        /// another module with the default values, which nothing has written to yet.
+        /// another module with the default values and the change, which nothing has written to yet.
         /// </summary>
-        public static frmMain Attached(bool fresh = false)
+        public static frmMain Attached(bool fresh = false, Dictionary<string, int> change = null)
         {
             if (fresh)
             {
@@ -116,10 +117,88 @@ namespace PTO_Servicetool.Tests
                 WaitFor(() => Status == "OFF LINE (No PDT found)");
                 moduleNr++;
                 DefaultModule();
+                if (change != null)
+                    foreach (KeyValuePair<string, int> kv in change)
+                        Module[kv.Key] = kv.Value;
+                WriteModule();
             }
             Environment.SetEnvironmentVariable("PTO_MODULE", ModuleFile);
             WaitFor(() => Status.StartsWith("ON LINE") && SerialCom.IsValidVersion() && !SerialCom.firstReadPar && Main.Enabled);
             return Main;
+        }
+
+        /// <summary>Writes a .par or .tad file as the tool does: its header, then one "index;value" a line.</summary>
+        public static string WriteFile(string name, string kind, int[] values)
+        {
+            string path = Path.Combine(Dir, name);
+            StreamWriter file = File.CreateText(path);
+            General.WriteParameterFileHeader(ref file, kind, (uint)values.Length);
+            for (int i = 0; i < values.Length; i++)
+                file.WriteLine((i + 1) + ";" + values[i]);
+            file.Close();
+            return path;
+        }
+
+        /// <summary>
+        /// What the module holds at a parameter ('P') or table ('T') index: 999 in the value field
+        /// asks for the stored value instead of writing it.
+        /// </summary>
+        public static int Stored(char type, int index)
+        {
+            string ret = "";
+            SerialCom.RequestForAltComs(true);
+            bool answered = (type == 'P') ? frmMain.WriteOnePar((uint)index, 999, ref ret) : frmAdvance.WriteOneTad(index, 999, ref ret);
+            SerialCom.RequestForAltComs(false);
+            Assert.True(answered);
+            return int.Parse(ret);
+        }
+
+        /// <summary>
+        /// Runs the body while a timer answers what it opens, as a user would: each message box with
+        /// the answer, each file dialog with the file. Returns the texts of the messages.
+        /// </summary>
+        public static List<string> Answering(Action body, DialogResult answer = DialogResult.OK, string file = null)
+        {
+            List<string> messages = new List<string>();
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
+            timer.Interval = 50;
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.DialogResult == DialogResult.None).ToList())
+                {
+                    if (f.GetType().Name == "MessageBoxForm")
+                    {
+                        messages.Add(Field<string>(f, "msgbox_text"));
+                        f.DialogResult = answer;
+                    }
+                    else if (f.AcceptButton != null && file != null)
+                    {
+                        // The file dialog: its editable combo box takes the file name.
+                        Controls(f).OfType<ComboBox>().Last(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = file;
+                        ((Button)f.AcceptButton).PerformClick();
+                    }
+                }
+            };
+            timer.Start();
+            try
+            {
+                body();
+            }
+            finally
+            {
+                timer.Dispose();
+            }
+            return messages;
+        }
+
+        static IEnumerable<Control> Controls(Control parent)
+        {
+            foreach (Control c in parent.Controls)
+            {
+                yield return c;
+                foreach (Control inner in Controls(c))
+                    yield return inner;
+            }
         }
 
         public static object Call(object target, string method, params object[] args)
