@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.IO;
-using System.Reflection;
 using System.Windows.Forms;
 using PTO_Servicetool;
 using Xunit;
@@ -89,9 +88,8 @@ namespace PTO_Servicetool.Tests
                 DataGridView grid = Grid(adv);
                 Func<int, int, string, string> enter = (column, row, text) =>
                 {
-                    DataGridViewCellValidatingEventArgs args = (DataGridViewCellValidatingEventArgs)Activator.CreateInstance(typeof(DataGridViewCellValidatingEventArgs),
-                        BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, new object[] { column, row, text }, null);
-                    List<string> messages = App.Answering(() => App.Call(adv, "dgrAdvance_CellValidating", grid, args));
+                    DataGridViewCellValidatingEventArgs args = null;
+                    List<string> messages = App.Answering(() => args = App.EnterCell(adv, column, row, text));
                     Assert.Equal(args.Cancel, messages.Count == 1);
                     return args.Cancel ? messages[0] : grid.Rows[row].Cells[column].ToolTipText;
                 };

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Reflection;
 using System.Windows.Forms;
 using PTO_Servicetool;
 using Xunit;
@@ -84,9 +83,7 @@ namespace PTO_Servicetool.Tests
                     General.VoltToPress.secondPressCoord = 250;
                     // Typing 100 into a MAP axis cell, then opening and closing the settings.
                     grid.Rows[0].Cells[1].Value = 100;
-                    object args = Activator.CreateInstance(typeof(DataGridViewCellValidatingEventArgs),
-                        BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, new object[] { 1, 0, "100" }, null);
-                    App.Call(adv, "dgrAdvance_CellValidating", grid, args);
+                    App.EnterCell(adv, 1, 0, "100");
                     frmVoltageToPressure settings = new frmVoltageToPressure(adv);
                     settings.Show();
                     settings.Close();

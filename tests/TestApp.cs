@@ -201,6 +201,15 @@ namespace PTO_Servicetool.Tests
             }
         }
 
+        /// <summary>What the grid does when typed text leaves a cell of the advance table.</summary>
+        public static DataGridViewCellValidatingEventArgs EnterCell(frmAdvance adv, int column, int row, string text)
+        {
+            DataGridViewCellValidatingEventArgs args = (DataGridViewCellValidatingEventArgs)Activator.CreateInstance(typeof(DataGridViewCellValidatingEventArgs),
+                BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, new object[] { column, row, text }, null);
+            Call(adv, "dgrAdvance_CellValidating", Field<DataGridView>(adv, "dgrAdvance"), args);
+            return args;
+        }
+
         public static object Call(object target, string method, params object[] args)
         {
             MethodInfo m = target.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
