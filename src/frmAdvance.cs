@@ -1107,6 +1107,7 @@ namespace PTO_Servicetool
                             dgrAdvance.Rows[r].Cells[c].Style.BackColor = Color.Green;
                         }
                     }
+                    dgrAdvance.Invalidate();
                 }
                 lastMap = map;
                 lastRpm = currRpm;
