@@ -70,10 +70,9 @@ namespace PTO_Servicetool
         public static uint ConvertVoltageToPressure(uint voltage) {
             // assume linear characteristics
             float S = ((float)voltage - VoltToPress.frstVoltCoord) / ((float)VoltToPress.secondVoltCoord - (float)VoltToPress.frstVoltCoord);
-            // The subtraction runs in uint before the product converts to float, so when
-            // secondPressCoord is below frstPressCoord it wraps to a large value instead of going
-            // negative.
-            S *= (VoltToPress.secondPressCoord - VoltToPress.frstPressCoord);
+            // The subtraction runs in float, so a second pressure below the first gives a falling
+            // line.
+            S *= ((float)VoltToPress.secondPressCoord - (float)VoltToPress.frstPressCoord);
             S += VoltToPress.frstPressCoord;
             if (S < 0)
                 S = 0;
@@ -86,9 +85,8 @@ namespace PTO_Servicetool
         public static uint ConvertPressureToVoltage(uint pressure) {
             // assume linear characteristics
             float S = ((float)pressure - VoltToPress.frstPressCoord) / ((float)VoltToPress.secondPressCoord - (float)VoltToPress.frstPressCoord);
-            // As in the forward conversion, the uint subtraction wraps when secondVoltCoord is
-            // below frstVoltCoord.
-            S *= (VoltToPress.secondVoltCoord - VoltToPress.frstVoltCoord);
+            // As in the forward conversion, the subtraction runs in float.
+            S *= ((float)VoltToPress.secondVoltCoord - (float)VoltToPress.frstVoltCoord);
             S += VoltToPress.frstVoltCoord;
             if (S < 0)
                 S = 0;

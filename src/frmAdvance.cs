@@ -103,6 +103,7 @@ namespace PTO_Servicetool
 
            DialogResult dialogResult = form.ShowDialog();
            value = textBox.Text;
+           form.Dispose();
            return dialogResult;
         }
 
@@ -286,7 +287,12 @@ namespace PTO_Servicetool
 							{
 								// The MAP axis term comes from the tooltip, not the cell value.
 								// The tooltip must end in the two characters "mV" and hold an
-								// unsigned number before them.
+								// unsigned number before them. As in RefreshMap, a cell with no
+								// tooltip yet (no table read or typed) is skipped.
+								if(dgrAdvance.Rows[(int)r].Cells[(int)c].ToolTipText.Length == 0)
+								{
+									continue;
+								}
 								mapValue = dgrAdvance.Rows[(int)r].Cells[(int)c].ToolTipText.ToString().Substring(0, dgrAdvance.Rows[(int)r].Cells[(int)c].ToolTipText.ToString().Length -2);
 								tableVal += ((uint.Parse(mapValue)) / System.Convert.ToUInt32(10));
 							}
@@ -323,11 +329,10 @@ namespace PTO_Servicetool
 				else
 				{
 					// Order matters here: table zero is selected first, then the whole grid is
-					// written, and only then is the confirmation marker sent.
+					// written, and only after a complete write is the confirmation marker sent.
 					if(myFrmMainRef.SetToTableZero())
 					{
-						WriteTadtoModule();
-						if(WriteConfirmationMarker())
+						if(WriteTadtoModule() && WriteConfirmationMarker())
 						{
 							MessageBox.Show("Table 0 made permanent", "Confirm Table", MessageBoxButtons.OK, MessageBoxIcon.Information);
 						}
@@ -371,7 +376,7 @@ namespace PTO_Servicetool
                         MsgFldEmpty();
                         e.Cancel = true;
                     }
-                    else if (double.Parse(e.FormattedValue.ToString()) > 255)
+                    else if (uint.Parse(e.FormattedValue.ToString()) > 255)
                     {
                         MsgFldOutOfRange(0, 255);
                         e.Cancel = true;
@@ -396,7 +401,7 @@ namespace PTO_Servicetool
                         MsgFldEmpty();
                         e.Cancel = true;
                     }
-                    else if (int.Parse(e.FormattedValue.ToString()) > 700)
+                    else if (uint.Parse(e.FormattedValue.ToString()) > 700)
                     {
                         MsgFldOutOfRange(0, 700);
                         e.Cancel = true;
@@ -448,7 +453,7 @@ namespace PTO_Servicetool
                     MsgFldEmpty();
                     e.Cancel = true;
                 }
-                else if (double.Parse(txtAdvFill.Text) > GetMaxAngle())
+                else if (byte.Parse(txtAdvFill.Text) > GetMaxAngle())
                 {
                     MsgFldOutOfRange(0, GetMaxAngle());
                     e.Cancel = true;
@@ -723,51 +728,60 @@ namespace PTO_Servicetool
 
 					// Uses the same 0..81 order as the read path. The row and column counters are
 					// reset at the start of each block and advanced after each entry.
-					if((i >= 0) && (i < 64))
+					// A field that does not hold a whole number stops the transfer like a timeout.
+					try
 					{
-						if(i == 0)
+						if((i >= 0) && (i < 64))
 						{
-							nr_row = 1;
-							nr_col = 1;
+							if(i == 0)
+							{
+								nr_row = 1;
+								nr_col = 1;
+							}
+							val = int.Parse(dgrAdvance.Rows[nr_row].Cells[nr_col].Value.ToString());
+							nr_col = nr_col + 1;
+							if(nr_col >= 9)
+							{
+								nr_col = 1; nr_row = nr_row + 1;
+							}
 						}
-						val = int.Parse(dgrAdvance.Rows[nr_row].Cells[nr_col].Value.ToString());
-						nr_col = nr_col + 1;
-						if(nr_col >= 9)
+						else if((i >= 64) && (i < 72))
 						{
-							nr_col = 1; nr_row = nr_row + 1;
+							if(i == 64)
+							{
+								nr_row = 1;
+								nr_col = 0;
+							}
+							val = int.Parse(dgrAdvance.Rows[nr_row].Cells[nr_col].Value.ToString());
+							nr_row = nr_row + 1;
+						}
+						else if((i >= 72) && (i < 80))
+						{
+							if(i == 72)
+							{
+								nr_row = 0;
+								nr_col = 1;
+							}
+							// The grid holds pressure, and the module receives the converted voltage.
+							val = (int)(General.ConvertPressureToVoltage(uint.Parse(dgrAdvance.Rows[nr_row].Cells[nr_col].Value.ToString())));
+							nr_col = nr_col + 1;
+						}
+						else if((i >= 80) && (i < 82))
+						{
+							if(i == 80)
+							{
+								val = int.Parse(txtVersion.Text);
+							}
+							if(i == 81)
+							{
+								val = int.Parse(txtMod.Text);
+							}
 						}
 					}
-					else if((i >= 64) && (i < 72))
+					catch
 					{
-						if(i == 64)
-						{
-							nr_row = 1;
-							nr_col = 0;
-						}
-						val = int.Parse(dgrAdvance.Rows[nr_row].Cells[nr_col].Value.ToString());
-						nr_row = nr_row + 1;
-					}
-					else if((i >= 72) && (i < 80))
-					{
-						if(i == 72)
-						{
-							nr_row = 0;
-							nr_col = 1;
-						}
-						// The grid holds pressure, and the module receives the converted voltage.
-						val = (int)(General.ConvertPressureToVoltage(uint.Parse(dgrAdvance.Rows[nr_row].Cells[nr_col].Value.ToString())));
-						nr_col = nr_col + 1;
-					}
-					else if((i >= 80) && (i < 82))
-					{
-						if(i == 80)
-						{
-							val = int.Parse(txtVersion.Text);
-						}
-						if(i == 81)
-						{
-							val = int.Parse(txtMod.Text);
-						}
+						scr = false;
+						break;
 					}
 
 					// A timeout stops the transfer. Entries already sent stay written.
@@ -835,6 +849,7 @@ namespace PTO_Servicetool
 			int val = 0;
 			int nr_row = 0;
 			int nr_col = 0;
+			StreamWriter sw = null;
 
 			dlgSave.CheckPathExists = true;
 			dlgSave.Filter = "Advance files (*.tad) | *.tad";
@@ -845,7 +860,7 @@ namespace PTO_Servicetool
 			{
 				if(dlgSave.ShowDialog() == DialogResult.OK)
 				{
-					StreamWriter sw = File.CreateText(dlgSave.FileName);
+					sw = File.CreateText(dlgSave.FileName);
 
 					General.WriteParameterFileHeader(ref sw, "Advance File", 82);
 
@@ -907,20 +922,29 @@ namespace PTO_Servicetool
 			}
 			catch (Exception e1)
 			{
+				if(sw != null)
+				{
+					sw.Close();
+				}
 				MessageBox.Show("Error writing to disk " + e1.Message, "Timing Advance", MessageBoxButtons.OK, MessageBoxIcon.Information);
 			}
 		}
 
-		public void ReadTadFromFile(string name, bool verbose)
+		/// <summary>
+		/// Returns true when the file's header fits and all its lines were read.
+		/// </summary>
+		public bool ReadTadFromFile(string name, bool verbose)
 		{
+			bool retVal = false;
 			int nr=0, nr_row=0, nr_col=0;
 			String inputLine="";
 			String[] splitResult = new String[2];
 			General.PAR_HEADER head = new General.PAR_HEADER();
+			StreamReader sr = null;
 
 			try
 			{
-				StreamReader sr = File.OpenText(name);
+				sr = File.OpenText(name);
 
 				if(General.ReadParameterFileHeader(ref sr, ref head) == true)
 				{
@@ -1001,6 +1025,7 @@ namespace PTO_Servicetool
 					{
 						MessageBox.Show("Timing Advance read from diskfile: " + name, "Timing Advance", MessageBoxButtons.OK, MessageBoxIcon.Information);
 					}
+					retVal = true;
 				}
 				else
 				{
@@ -1010,8 +1035,13 @@ namespace PTO_Servicetool
 			}
 			catch (Exception e1)
 			{
+				if(sr != null)
+				{
+					sr.Close();
+				}
 				MessageBox.Show("Error reading from disk " + e1.Message, "Timing Advance", MessageBoxButtons.OK, MessageBoxIcon.Information);
 			}
+			return retVal;
 		}
 
 		private void cmdReadTadFromFile_Click(System.Object sender, System.EventArgs e)
@@ -1033,10 +1063,13 @@ namespace PTO_Servicetool
 
 		private void frmAdvance_FormClosing(System.Object sender, System.Windows.Forms.FormClosingEventArgs e)
 		{
-			// Closing only hides the form, so the grid contents survive. FormClosed runs only when
-			// closing is not cancelled.
-			this.Hide();
-			e.Cancel = true;
+			// Closing by the user only hides the form, so the grid contents survive. An application
+			// exit or shutdown closes it; FormClosed runs only when closing is not cancelled.
+			if(e.CloseReason == CloseReason.UserClosing)
+			{
+				this.Hide();
+				e.Cancel = true;
+			}
 		}
 
         private void tmrUpdateCursorHandler(Object myObject, EventArgs myEventArgs)

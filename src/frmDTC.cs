@@ -83,9 +83,13 @@ namespace PTO_Servicetool
 
         private void frmDTC_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // Closing only hides the form, so the menu can show it again.
-            this.Hide();
-            e.Cancel = true;
+            // Closing by the user only hides the form, so the menu can show it again. An
+            // application exit or shutdown closes it.
+            if (e.CloseReason == CloseReason.UserClosing)
+            {
+                this.Hide();
+                e.Cancel = true;
+            }
         }
     }
 }

@@ -410,8 +410,16 @@ namespace PTO_Servicetool
                     if (index <= pgbLoad.Maximum)
                         pgbLoad.Value = (int)index;
                     // Fields on tab pages removed for the current user level still exist and are
-                    // still sent.
-                    val = (int)GetParameterFromFlds(index);
+                    // still sent. A version field that is not a whole number stops the write.
+                    try
+                    {
+                        val = (int)GetParameterFromFlds(index);
+                    }
+                    catch
+                    {
+                        retVal = false;
+                        break;
+                    }
                     retVal = WriteOnePar(index, val, ref sReturn);
                     if (retVal == false)
                         break;
@@ -420,6 +428,7 @@ namespace PTO_Servicetool
                     if (sReturn != val.ToString("000"))
                     {
                         MessageBox.Show("Compare error sent and received values" + sReturn + " " + val, "Parameters", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        retVal = false;
                         break;
                     }
                     index++;
@@ -444,13 +453,14 @@ namespace PTO_Servicetool
             uint nPars;                 // Number of expected parameter values
             uint index = 1;             // Index parameter index (starts at 1)
             General.PAR_HEADER par_hdr = new General.PAR_HEADER();
+            StreamReader parInFile = null;
             {
                 try
                 {   // Scope 1
                     nPars = GetNumOfPars(SerialCom.ptoVersion, SerialCom.ptoVariant);
                     String sLine;
                     String[] sWords = new String[2];
-                    StreamReader parInFile = File.OpenText(name);
+                    parInFile = File.OpenText(name);
                     if (General.ReadParameterFileHeader(ref parInFile, ref par_hdr))
                     {
                         // A mismatch in count, version or variant only warns. The values are still
@@ -485,6 +495,8 @@ namespace PTO_Servicetool
                 }   // Scope 1_end
                 catch (Exception ex)
                 {
+                    if (parInFile != null)
+                        parInFile.Close();
                     MessageBox.Show("Error reading from disk " + ex.Message, "Parameters", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     retVal = false;
                 }
@@ -514,6 +526,7 @@ namespace PTO_Servicetool
             {
                 uint index;
                 uint nPars = 0;         // number of parameters
+                StreamWriter parOutFile = null;
                 SaveFileDialog saveFileDialog1 = new SaveFileDialog();
                 saveFileDialog1.CheckPathExists = true;
                 saveFileDialog1.Filter = "Advance files (*.par) | *.par";
@@ -525,7 +538,7 @@ namespace PTO_Servicetool
                     if (saveFileDialog1.ShowDialog() == DialogResult.OK)
                     {
                         nPars = GetNumOfPars(SerialCom.ptoVersion, SerialCom.ptoVariant);
-                        StreamWriter parOutFile = File.CreateText(saveFileDialog1.FileName);
+                        parOutFile = File.CreateText(saveFileDialog1.FileName);
                         General.WriteParameterFileHeader(ref parOutFile, "Parameter File", nPars);
                         for (index = 1; index <= nPars; index++)
                         {
@@ -540,6 +553,8 @@ namespace PTO_Servicetool
                 }   // Scope 1_end
                 catch (Exception ex)
                 {
+                    if (parOutFile != null)
+                        parOutFile.Close();
                     MessageBox.Show("Error writing to disk " + ex.Message, "Parameters", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
             }

@@ -51,8 +51,7 @@ namespace PTO_Servicetool
                 return "No advance file (*.tad) selected";
             if (!myFrmMainRef.ReadParFromFile(parFile, true) || !myFrmMainRef.WritePartoModule())
                 return "Program update failed: parameters not written to module";
-            myFrmAdvRef.ReadTadFromFile(tadFile, true);
-            if (!myFrmAdvRef.WriteTadtoModule())
+            if (!myFrmAdvRef.ReadTadFromFile(tadFile, true) || !myFrmAdvRef.WriteTadtoModule())
                 return "Program update failed: advance values not written to module";
             return "Program update succeeded";
         }

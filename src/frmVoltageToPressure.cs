@@ -33,6 +33,8 @@ namespace PTO_Servicetool
             // voltage, 3 first pressure, 4 second pressure. Fields are read in the order 1, 3, 2,
             // 4.
             byte num3 = 1;
+            // The values are checked in a copy, and only stored when all of them pass.
+            General.VOLT_TO_PRESS entered = General.VoltToPress;
             try
             {
                 try
@@ -45,30 +47,28 @@ namespace PTO_Servicetool
                     {
                         throw new ArgumentException();
                     }
-                    // Each value is stored as soon as it passes, so a later failure leaves earlier
-                    // ones in place.
-                    General.VoltToPress.frstVoltCoord = num;
+                    entered.frstVoltCoord = num;
                     num3 = 3;
                     num = uint.Parse(this.txtFrstPressCoordinate.Text);
                     if (num > 300)
                     {
                         throw new ArgumentException();
                     }
-                    General.VoltToPress.frstPressCoord = num;
+                    entered.frstPressCoord = num;
                     num3 = 2;
                     num = uint.Parse(this.txtSecondVoltCoordinate.Text);
                     if (num > 500)
                     {
                         throw new ArgumentException();
                     }
-                    General.VoltToPress.secondVoltCoord = num;
+                    entered.secondVoltCoord = num;
                     num3 = 4;
                     num = uint.Parse(this.txtSecondPressCoordinate.Text);
                     if (num > 300)
                     {
                         throw new ArgumentException();
                     }
-                    General.VoltToPress.secondPressCoord = num;
+                    entered.secondPressCoord = num;
                 }
                 catch
                 {
@@ -77,15 +77,16 @@ namespace PTO_Servicetool
                 }
                 num3 = 1;
                 // Equal values pass; only a reversed pair is rejected.
-                if (General.VoltToPress.frstVoltCoord > General.VoltToPress.secondVoltCoord)
+                if (entered.frstVoltCoord > entered.secondVoltCoord)
                 {
                     throw new ArgumentException("First voltage coordinate value must smaller than second");
                 }
                 num3 = 3;
-                if (General.VoltToPress.frstPressCoord > General.VoltToPress.secondPressCoord)
+                if (entered.frstPressCoord > entered.secondPressCoord)
                 {
                     throw new ArgumentException("First pressure coordinate value must smaller than second");
                 }
+                General.VoltToPress = entered;
                 this.Close();
             }
             catch (Exception exception)

@@ -2,7 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
+using System.Diagnostics;
 using System.IO;
+using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using PTO_Servicetool;
 using Xunit;
@@ -40,6 +43,12 @@ namespace PTO_Servicetool.Tests
                 for (int r = 1; r <= 8; r++)
                     for (int c = 1; c <= 8; c++)
                         Assert.Equal(7, grid.Rows[r].Cells[c].Value);
+
+                // A version that is no number ends the write as a failure.
+                App.Field<TextBox>(adv, "txtVersion").Text = "x";
+                bool written = true;
+                Assert.Equal(new[] { "Could not write advance values to module" }, App.Answering(() => written = adv.WriteTadtoModule()));
+                Assert.False(written);
             });
         }
 
@@ -101,6 +110,8 @@ namespace PTO_Servicetool.Tests
                     Assert.Equal("18\u00b0", enter(1, 1, "18"));
                     Assert.Equal("Field value out of range (0...700)", enter(0, 1, "701"));
                     Assert.Equal("Field value out of range (0...255)", enter(1, 0, "256"));
+                    Assert.Equal("Illegal data entered in field", enter(1, 0, "-5"));
+                    Assert.Equal("Illegal data entered in field", enter(0, 1, "-5"));
 
                     // Reduced advance, which version 1.09 allows, limits the angles to 12, the
                     // fill value too.
@@ -110,6 +121,10 @@ namespace PTO_Servicetool.Tests
                     App.Field<TextBox>(adv, "txtAdvFill").Text = "13";
                     CancelEventArgs fill = new CancelEventArgs();
                     Assert.Equal(new[] { "Field value out of range (0...12)" }, App.Answering(() => App.Call(adv, "txtAdvFill_Validating", null, fill)));
+                    Assert.True(fill.Cancel);
+                    App.Field<TextBox>(adv, "txtAdvFill").Text = "7.5";
+                    fill = new CancelEventArgs();
+                    Assert.Equal(new[] { "Illegal data entered in field" }, App.Answering(() => App.Call(adv, "txtAdvFill_Validating", null, fill)));
                     Assert.True(fill.Cancel);
                 }
                 finally
@@ -156,6 +171,31 @@ namespace PTO_Servicetool.Tests
                 Assert.Equal(0, App.Stored('P', 12));
                 Assert.Equal(table[13], App.Stored('T', 13));
                 Assert.Equal(table[66], App.Stored('T', 66));
+
+                // The module stops answering partway through the table and answers again before
+                // the marker would go out: the table is not made permanent. The write's progress
+                // shows where it is; the write before left it at 81.
+                ProgressBar bar = App.Field<ProgressBar>(adv, "pgbLoad");
+                Thread unplug = new Thread(() =>
+                {
+                    Stopwatch sw = Stopwatch.StartNew();
+                    while (!(bar.Value >= 10 && bar.Value < 80) && sw.ElapsedMilliseconds < 30000)
+                        Thread.Sleep(1);
+                    File.Move(App.ModuleFile, App.ModuleFile + ".off");
+                    Thread.Sleep(500);
+                    File.Move(App.ModuleFile + ".off", App.ModuleFile);
+                });
+                unplug.IsBackground = true;
+                unplug.Start();
+                messages = App.Answering(() => App.Call(adv, "cmdConfirmTable_Click", null, EventArgs.Empty), DialogResult.Yes);
+                Assert.True(unplug.Join(30000));
+                Assert.Equal(new[] { "Could not write advance values to module", "Table 0 could not be made permanent" }, messages.Skip(1));
+
+                // A window whose table was never read has no MAP axis voltages to sum.
+                frmAdvance unread = new frmAdvance(main, App.Field<frmDTC>(main, "formDtc"));
+                messages = App.Answering(() => App.Call(unread, "cmdConfirmTable_Click", null, EventArgs.Empty), DialogResult.Yes);
+                Assert.StartsWith("The displayed table does not match the confirmation value", messages[1]);
+                unread.Dispose();
             });
         }
 

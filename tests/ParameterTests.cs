@@ -157,8 +157,16 @@ namespace PTO_Servicetool.Tests
                     Assert.StartsWith("Compare error sent and received values", messages[0]);
                     Assert.Equal(stored, App.Stored('P', 16));
 
-                    Environment.SetEnvironmentVariable("PTO_MODULE", null);
+                    // A version that is no number ends the write as a failure.
+                    version.Text = "";
                     bool written = true;
+                    messages = App.Answering(() => written = main.WritePartoModule());
+                    Assert.False(written);
+                    Assert.Equal(new[] { "Could not write parameter to module" }, messages);
+                    Assert.True(main.Enabled);
+
+                    Environment.SetEnvironmentVariable("PTO_MODULE", null);
+                    written = true;
                     messages = App.Answering(() => written = main.WritePartoModule());
                     Assert.False(written);
                     Assert.Equal(new[] { "Could not write parameter to module" }, messages);

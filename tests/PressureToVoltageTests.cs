@@ -26,6 +26,16 @@ namespace PTO_Servicetool.Tests
                     Assert.Equal(250u, General.ConvertPressureToVoltage(500));
                     // Below the first coordinate the pressure stops at 0.
                     Assert.Equal(0u, General.ConvertVoltageToPressure(20));
+
+                    // A falling sensor, 500 mV = 1000 kPa and 4500 mV = 0 kPa, given in either order.
+                    General.VoltToPress.frstPressCoord = 1000;
+                    General.VoltToPress.secondPressCoord = 0;
+                    Assert.Equal(875u, General.ConvertVoltageToPressure(100));
+                    General.VoltToPress.frstVoltCoord = 450;
+                    General.VoltToPress.secondVoltCoord = 50;
+                    General.VoltToPress.frstPressCoord = 0;
+                    General.VoltToPress.secondPressCoord = 1000;
+                    Assert.Equal(400u, General.ConvertPressureToVoltage(125));
                 }
                 finally
                 {
@@ -57,6 +67,8 @@ namespace PTO_Servicetool.Tests
                     Assert.Equal(new[] { "First voltage coordinate value must smaller than second" }, set("300", "200", "20", "250"));
                     Assert.Equal(new[] { "First pressure coordinate value must smaller than second" }, set("40", "465", "250", "20"));
                     Assert.False(settings.IsDisposed);
+                    // Nothing of a refused set is stored.
+                    Assert.Equal(saved, General.VoltToPress);
                 }
                 finally
                 {

@@ -1,3 +1,4 @@
+using System.IO;
 using System.Windows.Forms;
 using PTO_Servicetool;
 using Xunit;
@@ -25,6 +26,12 @@ namespace PTO_Servicetool.Tests
 
                 frmProgram program = new frmProgram(main, adv);
                 Assert.Equal("No parameter file (*.par) selected", program.ProgramModule("", tad));
+                // A table file of the previous generation, without a header, is not programmed.
+                string old = Path.Combine(App.Dir, "old.tad");
+                File.WriteAllLines(old, new[] { "1;9", "2;9" });
+                string result = null;
+                Assert.Equal(new[] { "Advance file not compatible. Check format (probably previous generation)" }, App.Answering(() => result = program.ProgramModule(par, old)));
+                Assert.Equal("Program update failed: advance values not written to module", result);
                 Assert.Equal("Program update succeeded", program.ProgramModule(par, tad));
 
                 NumericUpDown advanceOn = App.Field<NumericUpDown>(main, "nudAdvanceOn");
