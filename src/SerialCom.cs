@@ -2,7 +2,7 @@ using System;
 using System.Windows.Forms;
 using System.Threading;
 using System.ComponentModel;
-using CALSAFEN2XX_NET;
+using FTD2XX_NET;
 namespace PTO_Servicetool
 {
     static class SerialCom

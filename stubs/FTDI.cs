@@ -1,4 +1,4 @@
-// STAND-IN for the USB adapter driver wrapper (CALSAFEN2XX_NET.FTDI) and the ignition-advance
+// STAND-IN for the USB adapter driver wrapper (FTD2XX_NET.FTDI) and the ignition-advance
 // module behind it. Neither the driver nor the device can be had here. It holds only the members
 // SerialCom calls. A module is attached while the environment variable PTO_MODULE names a readable
 // module file: plain text, one key=value a line (serial, S00..S11, P01..P22, T00..T81, F00..F09);
@@ -9,7 +9,7 @@ using System.IO;
 using System.Text;
 using System.Threading;
 
-namespace CALSAFEN2XX_NET
+namespace FTD2XX_NET
 {
     public class FTDI
     {

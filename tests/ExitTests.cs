@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
-using CALSAFEN2XX_NET;
+using FTD2XX_NET;
 using PTO_Servicetool;
 using Xunit;
 using Xunit.Abstractions;
