@@ -513,7 +513,7 @@ namespace PTO_Servicetool
 				}
 				
 				// The address is decremented here, but the result is never used after that.
-				if(address>=0 && address <= 22)
+				if(address>=0 && address <= General.NR_PAR_FLDS)
 				{
 					address--;
 					recPar = cmdString.Substring(5,3);
@@ -549,7 +549,7 @@ namespace PTO_Servicetool
 			{
 				address = UInt32.Parse(cmdString.Substring(3,2));
 
-				if(address>=0 && address < 82)
+				if(address>=0 && address < General.NR_ADV_FLDS)
 				{
 					// The three value digits are kept as text. Callers poll AdvanceReceived until
 					// the flag that WriteCommand cleared is set again.

@@ -132,11 +132,11 @@ namespace PTO_Servicetool
             uint maxAngle;
             if (myFrmMainRef.chkReducedAdvance.Enabled && myFrmMainRef.chkReducedAdvance.Checked == true)
             {
-                maxAngle = 12;
+                maxAngle = General.MAX_RED_ANGLE;
             }
             else
             {
-                maxAngle = 18;
+                maxAngle = General.MAX_ANGLE;
             }
             return(maxAngle);
         }
@@ -376,9 +376,9 @@ namespace PTO_Servicetool
                         MsgFldEmpty();
                         e.Cancel = true;
                     }
-                    else if (uint.Parse(e.FormattedValue.ToString()) > 255)
+                    else if (uint.Parse(e.FormattedValue.ToString()) > General.MAX_TPS)
                     {
-                        MsgFldOutOfRange(0, 255);
+                        MsgFldOutOfRange(0, General.MAX_TPS);
                         e.Cancel = true;
                     }
 				}
@@ -401,9 +401,9 @@ namespace PTO_Servicetool
                         MsgFldEmpty();
                         e.Cancel = true;
                     }
-                    else if (uint.Parse(e.FormattedValue.ToString()) > 700)
+                    else if (uint.Parse(e.FormattedValue.ToString()) > General.MAX_RPM)
                     {
-                        MsgFldOutOfRange(0, 700);
+                        MsgFldOutOfRange(0, General.MAX_RPM);
                         e.Cancel = true;
                     }
 				}
@@ -519,7 +519,7 @@ namespace PTO_Servicetool
                 pgbLoad.Visible = true;
 
                 // There are 82 entries with indexes 0..81, matching pgbLoad.Maximum of 81.
-                for (i = 0; i < 82; i++)
+                for (i = 0; i < General.NR_ADV_FLDS; i++)
                 {
                     // The flag is reset for each entry, so every bad entry shows its own message
                     // box.
@@ -608,7 +608,7 @@ namespace PTO_Servicetool
                             nr_row = i - 63;
                             nr_col = 0;
 
-                            if ((val < 0) || (val > 700))
+                            if ((val < 0) || (val > General.MAX_RPM))
                             {
                                 val = 0;
                                 outOfRangeMemMsgBox = true;
@@ -625,7 +625,7 @@ namespace PTO_Servicetool
 
                             val = (int)(General.ConvertVoltageToPressure((uint)val));
 
-                            if ((val < 0) || (val > 255))
+                            if ((val < 0) || (val > General.MAX_TPS))
                             {
                                 val = 0;
                                 outOfRangeMemMsgBox = true;
@@ -718,7 +718,7 @@ namespace PTO_Servicetool
 			{
 				pgbLoad.Visible = true;
 
-				for(i = 0; i < 82; i++)
+				for(i = 0; i < General.NR_ADV_FLDS; i++)
 				{
 					// Keeps Value within the progress bar's 0..81 range.
 					if(i <= pgbLoad.Maximum)
@@ -862,9 +862,9 @@ namespace PTO_Servicetool
 				{
 					sw = File.CreateText(dlgSave.FileName);
 
-					General.WriteParameterFileHeader(ref sw, "Advance File", 82);
+					General.WriteParameterFileHeader(ref sw, "Advance File", General.NR_ADV_FLDS);
 
-					for(i = 0; i < 82; i++)
+					for(i = 0; i < General.NR_ADV_FLDS; i++)
 					{
 						if((i >= 0) && (i < 64))
 						{
@@ -950,7 +950,7 @@ namespace PTO_Servicetool
 				{
 					// A mismatch in entry count, version or variant against the connected module
 					// only warns, and loading continues.
-					if((82 != UInt32.Parse(head.numOfPar))
+					if((General.NR_ADV_FLDS != UInt32.Parse(head.numOfPar))
 					   || (int.Parse(head.version) != SerialCom.ptoVersion)
 					   || (int.Parse(head.variant) != SerialCom.ptoVariant))
 					{

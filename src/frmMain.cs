@@ -310,7 +310,7 @@ namespace PTO_Servicetool
             if (SerialCom.RequestForAltComs(true))
             {
                 // Sets parameter 12, the timing reference, to 0, which is the user-defined table.
-                retVal = WriteOnePar(12, 0, ref sRet);
+                retVal = WriteOnePar(PAR_ITM_ADV_TNR, 0, ref sRet);
                 SerialCom.RequestForAltComs(false);
             }
             else
@@ -982,7 +982,7 @@ namespace PTO_Servicetool
                     pgbLoad.Visible = true;
                     // Fixed at 22, the largest count GetNumOfPars returns, so every index fits the
                     // bar.
-                    pgbLoad.Maximum = 22;
+                    pgbLoad.Maximum = General.NR_PAR_FLDS;
                     uint nPars = GetNumOfPars(SerialCom.ptoVersion, SerialCom.ptoVariant);
                     for (index = 1; index <= nPars; )
                     {
