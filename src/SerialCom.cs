@@ -693,7 +693,7 @@ namespace PTO_Servicetool
                 if (mtrTpsToggle)
                 {
                     if (mapValue <= myFrmMainRef.handItem2.Max)
-                        myFrmMainRef.handItem2.Value = (double)mapValue;
+                        myFrmMainRef.handItem2.Value = mapValue;
                     else
                         myFrmMainRef.handItem2.Value = myFrmMainRef.handItem2.Max;
                 }
@@ -704,7 +704,7 @@ namespace PTO_Servicetool
                     // directly.
                     UInt32 tpsConvValue = General.ConvertVoltageToPressure(mapValue / 10);
                     if (tpsConvValue <= myFrmMainRef.handItem2.Max)
-                        myFrmMainRef.handItem2.Value = (double)tpsConvValue;
+                        myFrmMainRef.handItem2.Value = tpsConvValue;
                     else
                         myFrmMainRef.handItem2.Value = myFrmMainRef.handItem2.Max;
                 }

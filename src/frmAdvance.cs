@@ -212,8 +212,6 @@ namespace PTO_Servicetool
 		/// </summary>
 		public static bool WriteOneTad(int index, int val, ref String ret)
 		{
-			bool scr = false;
-
 			ret = "";
 
 			// The index is sent as two digits and the value as three. Example: index 5 with value
@@ -230,12 +228,7 @@ namespace PTO_Servicetool
 			}
 			while((i > 0) && (SerialCom.AdvanceReceived(ref ret) == false));
 
-			if(i != 0)
-			{
-				scr = true;
-			}
-
-			return scr;
+			return i != 0;
 		}
 
 		/// <summary>
@@ -293,8 +286,8 @@ namespace PTO_Servicetool
 								{
 									continue;
 								}
-								mapValue = dgrAdvance.Rows[(int)r].Cells[(int)c].ToolTipText.ToString().Substring(0, dgrAdvance.Rows[(int)r].Cells[(int)c].ToolTipText.ToString().Length -2);
-								tableVal += ((uint.Parse(mapValue)) / System.Convert.ToUInt32(10));
+								mapValue = dgrAdvance.Rows[(int)r].Cells[(int)c].ToolTipText.Substring(0, dgrAdvance.Rows[(int)r].Cells[(int)c].ToolTipText.Length -2);
+								tableVal += uint.Parse(mapValue) / 10;
 							}
 							else
 							{
@@ -414,7 +407,7 @@ namespace PTO_Servicetool
 				}
 				if(e.Cancel == false)
 				{
-					dgrAdvance.Rows[e.RowIndex].Cells[e.ColumnIndex].ToolTipText = ((uint.Parse(e.FormattedValue.ToString())) * ((UInt32)10)).ToString() + "RPM";
+					dgrAdvance.Rows[e.RowIndex].Cells[e.ColumnIndex].ToolTipText = (uint.Parse(e.FormattedValue.ToString()) * 10).ToString() + "RPM";
 				}
 			}
 			else if((e.RowIndex != 0) || (e.ColumnIndex != 0))
@@ -985,7 +978,7 @@ namespace PTO_Servicetool
 								nr_row = 1;
 								nr_col = 0;
 							}
-							dgrAdvance.Rows[nr_row].Cells[nr_col].ToolTipText = ((uint.Parse(splitResult[1])) * ((UInt32)10)).ToString() + "RPM";
+							dgrAdvance.Rows[nr_row].Cells[nr_col].ToolTipText = (uint.Parse(splitResult[1]) * 10).ToString() + "RPM";
 							dgrAdvance.Rows[nr_row].Cells[nr_col].Value = int.Parse(splitResult[1]);
 							nr_row = nr_row + 1;
 						}
@@ -996,7 +989,7 @@ namespace PTO_Servicetool
 								nr_row = 0;
 								nr_col = 1;
 							}
-							dgrAdvance.Rows[nr_row].Cells[nr_col].ToolTipText = ((uint.Parse(splitResult[1])) * ((UInt32)10)).ToString() + "mV";
+							dgrAdvance.Rows[nr_row].Cells[nr_col].ToolTipText = (uint.Parse(splitResult[1]) * 10).ToString() + "mV";
 							// The file stores the MAP axis as voltage. The cell gets the converted
 							// pressure, and the tooltip shows the stored value times 10 in mV.
 							dgrAdvance.Rows[nr_row].Cells[nr_col].Value = (int)General.ConvertVoltageToPressure(uint.Parse(splitResult[1]));
@@ -1081,8 +1074,8 @@ namespace PTO_Servicetool
             {
                 // Live values are scaled to the axis units: MAP is divided by 10 and converted to
                 // pressure, and RPM is divided by 10.
-                map = General.ConvertVoltageToPressure(SerialCom.GetMap() / (UInt32)10);
-                currRpm = SerialCom.GetRpm() / (UInt32)10;
+                map = General.ConvertVoltageToPressure(SerialCom.GetMap() / 10);
+                currRpm = SerialCom.GetRpm() / 10;
 
                 // Repaints only when MAP or RPM changed since the last tick. lastMap and lastRpm
                 // are static, so all instances share them.

@@ -259,7 +259,7 @@ namespace PTO_Servicetool
                 // The millivolt scale covers 0..5000 mV with five tick steps.
                 ticItem2.Max = 5000d;
                 ticItem2.Num = 5;
-                ticItem2.NumberColor = System.Drawing.Color.FromArgb(((Int32)(((Byte)(0)))), ((Int32)(((Byte)(0)))), ((Int32)(((Byte)(160)))));
+                ticItem2.NumberColor = System.Drawing.Color.FromArgb(0, 0, 160);
                 ticItem2.NumberFont = new System.Drawing.Font("Arial", 9F);
                 ticItem2.NumberRadius = 0.65D;
                 ticItem2.Radius = 0.9D;
@@ -283,7 +283,7 @@ namespace PTO_Servicetool
                 // The pressure scale covers 0..250 kPa.
                 ticItem2.Max = 250;
                 ticItem2.Num = 5;
-                ticItem2.NumberColor = System.Drawing.Color.FromArgb(((Int32)(((Byte)(0)))), ((Int32)(((Byte)(0)))), ((Int32)(((Byte)(160)))));
+                ticItem2.NumberColor = System.Drawing.Color.FromArgb(0, 0, 160);
                 ticItem2.NumberFont = new System.Drawing.Font("Arial", 9F);
                 ticItem2.NumberRadius = 0.65D;
                 ticItem2.Radius = 0.9D;
@@ -357,7 +357,6 @@ namespace PTO_Servicetool
         //-------------------------------------
         public static bool WriteOnePar(uint index, int val, ref string ret)
         {
-            bool bRet = false;
             ret = "";
             // Frame layout is "*<P", a two-digit index, a value padded to at least three digits,
             // then "#". For example, index 2 with value 15 goes out as "*<P02015#".
@@ -372,8 +371,7 @@ namespace PTO_Servicetool
             } while ((timeout > 0) && (SerialCom.ParameterReceived(ref ret) == false));
             // False only when the polling budget ran out before a reply arrived. The reply text
             // itself is not checked here.
-            bRet = (timeout == 0) ? false : true;
-            return bRet;
+            return timeout != 0;
         }
         //---------------------------
         private void ResetWriteButton()
@@ -1230,11 +1228,7 @@ namespace PTO_Servicetool
             }
             else
             {
-                string msg = "No help file available";
-                string sCaption = "Help";
-                MessageBoxButtons btns = MessageBoxButtons.OK;
-                MessageBoxIcon icon = MessageBoxIcon.Information;
-                MessageBox.Show(msg, sCaption, btns, icon);
+                MessageBox.Show("No help file available", "Help", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
         }
 
