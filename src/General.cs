@@ -20,19 +20,19 @@ namespace PTO_Servicetool
         /// </summary>
         public static void WriteParameterFileHeader(ref StreamWriter f, string name, uint num)
         {
-            PAR_HEADER ptoParError;
-            ptoParError.name = "PTO " + string.Format("Version {0}", Assembly.GetExecutingAssembly().GetName().Version.ToString()) + " " + name;
-            ptoParError.date = DateTime.Now.ToString();
-            ptoParError.version = SerialCom.ptoVersion.ToString();
-            ptoParError.variant = SerialCom.ptoVariant.ToString();
-            ptoParError.numOfPar = num.ToString();
+            PAR_HEADER header;
+            header.name = "PTO " + string.Format("Version {0}", Assembly.GetExecutingAssembly().GetName().Version.ToString()) + " " + name;
+            header.date = DateTime.Now.ToString();
+            header.version = SerialCom.ptoVersion.ToString();
+            header.variant = SerialCom.ptoVariant.ToString();
+            header.numOfPar = num.ToString();
             try
             {
-                f.WriteLine(ptoParError.name);
-                f.WriteLine(ptoParError.date);
-                f.WriteLine(ptoParError.version);
-                f.WriteLine(ptoParError.variant);
-                f.WriteLine(ptoParError.numOfPar);
+                f.WriteLine(header.name);
+                f.WriteLine(header.date);
+                f.WriteLine(header.version);
+                f.WriteLine(header.variant);
+                f.WriteLine(header.numOfPar);
                 return;
             }
             catch

@@ -237,7 +237,7 @@ namespace PTO_Servicetool
 		public bool WriteConfirmationMarker()
 		{
 			String ret = "";
-			bool scr = false;
+			bool success = false;
 			if(SerialCom.RequestForAltComs(true))
 			{
 				SerialCom.WriteCommand("*<Q00000#");
@@ -251,13 +251,13 @@ namespace PTO_Servicetool
 
 				if(i != 0)
 				{
-					scr = true;
+					success = true;
 				}
 			}
 			// The channel is released even when the request failed.
 			SerialCom.RequestForAltComs(false);
 
-			return scr;
+			return success;
 		}
 
 		private void cmdConfirmTable_Click(System.Object sender, System.EventArgs e)
@@ -479,7 +479,7 @@ namespace PTO_Servicetool
         private bool ReadTadFromModule()
         {
             int i = 0;
-            bool scr = true;
+            bool success = true;
             String tempStr = "";
             int nr_row = 0;
             int nr_col = 0;
@@ -532,7 +532,7 @@ namespace PTO_Servicetool
                     // the grid, and the rest keep the zeros set above.
                     if (time == 0)
                     {
-                        scr = false;
+                        success = false;
                         break;
                     }
                     else
@@ -655,18 +655,18 @@ namespace PTO_Servicetool
             }
             else
             {
-                scr = false;
+                success = false;
             }
             pgbLoad.Visible = false;
             SerialCom.RequestForAltComs(false);
 
-            if (scr == false)
+            if (success == false)
             {
                 MessageBox.Show("Could not read advance values from module (possibly reading DTC or parameter values)", "Timing Advance", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
             doNotMark = false;
 
-            return scr;
+            return success;
         }
 
 		private void cmdReadTadFromModule_Click(object sender, System.EventArgs e)
@@ -700,7 +700,7 @@ namespace PTO_Servicetool
 		public bool WriteTadtoModule()
 		{
 			int i;
-			bool scr = true;
+			bool success = true;
 			String ret = "";
 			int nr_row = 0;
 			int nr_col = 0;
@@ -773,14 +773,14 @@ namespace PTO_Servicetool
 					}
 					catch
 					{
-						scr = false;
+						success = false;
 						break;
 					}
 
 					// A timeout stops the transfer. Entries already sent stay written.
 					if(WriteOneTad(i, val, ref ret) == false)
 					{
-						scr = false;
+						success = false;
 						break;
 					}
 
@@ -794,17 +794,17 @@ namespace PTO_Servicetool
 			}
 			else
 			{
-				scr = false;
+				success = false;
 			}
 			pgbLoad.Visible = false;
 			SerialCom.RequestForAltComs(false);
 
-			if(scr == false)
+			if(success == false)
 			{
 				MessageBox.Show("Could not write advance values to module", "Timing Advance", MessageBoxButtons.OK, MessageBoxIcon.Stop);
 			}
 
-			return scr;
+			return success;
 		}
 
         private void ResetWriteButton()
@@ -1161,8 +1161,8 @@ namespace PTO_Servicetool
                 {
                     if (dgrAdvance.Rows[nr_row].Cells[nr_col].ToolTipText.Length > 0)
                     {
-                        String TempTadPtrVolt = dgrAdvance.Rows[nr_row].Cells[nr_col].ToolTipText.Replace("mV", "");
-                        dgrAdvance.Rows[nr_row].Cells[nr_col].Value = General.ConvertVoltageToPressure(uint.Parse(TempTadPtrVolt) / 10).ToString();
+                        String mapVoltage = dgrAdvance.Rows[nr_row].Cells[nr_col].ToolTipText.Replace("mV", "");
+                        dgrAdvance.Rows[nr_row].Cells[nr_col].Value = General.ConvertVoltageToPressure(uint.Parse(mapVoltage) / 10).ToString();
                     }
                 }
             }

@@ -26,8 +26,8 @@ namespace PTO_Servicetool
         /// </summary>
         const byte MASK_BAD_TOOTH               = 1;
         const byte MASK_TEMP_HIGH               = 2;
-        const byte MASK_MAM_MIN_LIM             = 8;
-        const byte MASK_MAM_MAX_LIM             = 4;
+        const byte MASK_MAP_MIN_LIM             = 8;
+        const byte MASK_MAP_MAX_LIM             = 4;
         const byte MASK_BAD_MULT_TOOTH          = 64;
         const byte MASK_TEMP_TOO_HIGH           = 32;
         const byte MASK_MEEPROM                 = 128;
@@ -110,7 +110,7 @@ namespace PTO_Servicetool
             this.Close();
         }
         //--------------------------------
-        private void Form1_FormClosed(object sender, FormClosedEventArgs e)
+        private void frmMain_FormClosed(object sender, FormClosedEventArgs e)
         {
             // Settings are saved before the port closes. Application.Exit also ends the hidden DTC
             // and advance windows, which are never closed.
@@ -505,16 +505,16 @@ namespace PTO_Servicetool
         //----------------------------------------------------------
         private void cmdReadParFromFile_Click(object sender, EventArgs e)
         {
-            OpenFileDialog saveFileDialog1 = new OpenFileDialog();
-            saveFileDialog1.CheckPathExists = true;
-            saveFileDialog1.Filter = "Advance files (*.par) | *.par";
-            saveFileDialog1.FilterIndex = 1;
+            OpenFileDialog openFileDialog1 = new OpenFileDialog();
+            openFileDialog1.CheckPathExists = true;
+            openFileDialog1.Filter = "Advance files (*.par) | *.par";
+            openFileDialog1.FilterIndex = 1;
 
-            if (saveFileDialog1.ShowDialog() == DialogResult.OK)
+            if (openFileDialog1.ShowDialog() == DialogResult.OK)
             {
                 // The loaded values exist only in the fields until they are written to the module.
                 MarkWriteButton();          // User must write parameters to module
-                ReadParFromFile(saveFileDialog1.FileName, false);
+                ReadParFromFile(openFileDialog1.FileName, false);
             }
         }
 
@@ -632,12 +632,12 @@ namespace PTO_Servicetool
                         else
                             chkDtcNonFatalTemp.Checked = true;
 
-                        if ((val & MASK_MAM_MIN_LIM) > 0)
+                        if ((val & MASK_MAP_MIN_LIM) > 0)
                             chkDtcNonFatalMapLowerLimit.Checked = false;
                         else
                             chkDtcNonFatalMapLowerLimit.Checked = true;
 
-                        if ((val & MASK_MAM_MAX_LIM) > 0)
+                        if ((val & MASK_MAP_MAX_LIM) > 0)
                             chkDtcNonFatalMapUpperLimit.Checked = false;
                         else
                             chkDtcNonFatalMapUpperLimit.Checked = true;
@@ -834,9 +834,9 @@ namespace PTO_Servicetool
                     if (chkDtcNonFatalTemp.Checked == false)
                         val |= MASK_TEMP_HIGH;
                     if (chkDtcNonFatalMapLowerLimit.Checked == false)
-                        val |= MASK_MAM_MIN_LIM;
+                        val |= MASK_MAP_MIN_LIM;
                     if (chkDtcNonFatalMapUpperLimit.Checked == false)
-                        val |= MASK_MAM_MAX_LIM;
+                        val |= MASK_MAP_MAX_LIM;
                     return val;
 
                 case 8: // Fatal Dtc mask

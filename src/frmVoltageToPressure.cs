@@ -28,60 +28,60 @@ namespace PTO_Servicetool
 
         private void cmdSet_Click(object sender, EventArgs e)
         {
-            uint num = 0;
+            uint value = 0;
             // Tracks the field being checked so the catch can focus it: 1 first voltage, 2 second
             // voltage, 3 first pressure, 4 second pressure. Fields are read in the order 1, 3, 2,
             // 4.
-            byte num3 = 1;
+            byte field = 1;
             // The values are checked in a copy, and only stored when all of them pass.
             General.VOLT_TO_PRESS entered = General.VoltToPress;
             try
             {
                 try
                 {
-                    num3 = 1;
-                    num = uint.Parse(this.txtFrstVoltCoordinate.Text);
+                    field = 1;
+                    value = uint.Parse(this.txtFrstVoltCoordinate.Text);
                     // 500 is 5.00 V in 10 mV steps. uint.Parse already throws on empty, negative
                     // or oversized text.
-                    if (num > 500)
+                    if (value > 500)
                     {
                         throw new ArgumentException();
                     }
-                    entered.frstVoltCoord = num;
-                    num3 = 3;
-                    num = uint.Parse(this.txtFrstPressCoordinate.Text);
-                    if (num > 300)
+                    entered.frstVoltCoord = value;
+                    field = 3;
+                    value = uint.Parse(this.txtFrstPressCoordinate.Text);
+                    if (value > 300)
                     {
                         throw new ArgumentException();
                     }
-                    entered.frstPressCoord = num;
-                    num3 = 2;
-                    num = uint.Parse(this.txtSecondVoltCoordinate.Text);
-                    if (num > 500)
+                    entered.frstPressCoord = value;
+                    field = 2;
+                    value = uint.Parse(this.txtSecondVoltCoordinate.Text);
+                    if (value > 500)
                     {
                         throw new ArgumentException();
                     }
-                    entered.secondVoltCoord = num;
-                    num3 = 4;
-                    num = uint.Parse(this.txtSecondPressCoordinate.Text);
-                    if (num > 300)
+                    entered.secondVoltCoord = value;
+                    field = 4;
+                    value = uint.Parse(this.txtSecondPressCoordinate.Text);
+                    if (value > 300)
                     {
                         throw new ArgumentException();
                     }
-                    entered.secondPressCoord = num;
+                    entered.secondPressCoord = value;
                 }
                 catch
                 {
                     // Every parse or range failure gets this one message.
                     throw new ArgumentException("Invalid value for this field");
                 }
-                num3 = 1;
+                field = 1;
                 // Equal values pass; only a reversed pair is rejected.
                 if (entered.frstVoltCoord > entered.secondVoltCoord)
                 {
                     throw new ArgumentException("First voltage coordinate value must smaller than second");
                 }
-                num3 = 3;
+                field = 3;
                 if (entered.frstPressCoord > entered.secondPressCoord)
                 {
                     throw new ArgumentException("First pressure coordinate value must smaller than second");
@@ -91,7 +91,7 @@ namespace PTO_Servicetool
             }
             catch (Exception exception)
             {
-                switch (num3)
+                switch (field)
                 {
                     case 1:
                         this.txtFrstVoltCoordinate.Focus();
